@@ -50,6 +50,7 @@ namespace ServerMask
 
         private void activateAbout_Click(object sender, System.EventArgs e)
         {
+            aboutServerMaskToolStripMenuItem_Click(sender, e);
         }
 
         private void ok_Click(object sender, System.EventArgs e)

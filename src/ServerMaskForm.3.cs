@@ -8,9 +8,9 @@ using LidorSystems.IntegralUI.Lists;
 using IPAddressControlLib;
 using System.Security.Cryptography;
 using Microsoft.Win32;
-using Port80.Util;
-using Port80.ProductActivation;
-using Port80.MetabaseUtl;
+using Melvevio.Util;
+using Melvevio.ProductActivation;
+using Melvevio.MetabaseUtl;
 using ListView = LidorSystems.IntegralUI.Lists.ListView;
 using ListViewItem = LidorSystems.IntegralUI.Lists.ListViewItem;
 
@@ -493,7 +493,7 @@ namespace ServerMask
             {
             	this.name = name;
                 RegistryKey profile = Registry.LocalMachine.OpenSubKey(
-                	"SOFTWARE\\Port80\\ServerMask\\Value\\Profiles\\" + name, true);
+                	"SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles\\" + name, true);
                 // Every value read below is expected to be present in the profile key.
                 enabled = profile.GetValue("GlblState").ToString() == "1";
 

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using Port80.MetabaseUtl;
+using Melvevio.MetabaseUtl;
 using LidorSystems.IntegralUI.Lists;
-using LidorSystems.IntegralUI.Lists.ListView;
+using Melvevio.Util;
 
 namespace ServerMask
 {
@@ -254,7 +254,8 @@ public partial class ServerMaskForm : Form
 			form.contSecPol.Checked = this.xContSecPol;
 			form.acsCtrlAllowOrg.Checked = this.xAcsCtlAlwOrg;
 			form.accesctlalowrogname.Text = this.xAcsCtlAlwDomains;
-			form.secpolicies = this.xSecPolicies;
+			// A copy, since SaveUI clears this profile's list before it copies the form's back.
+			form.secpolicies = new List<string>(this.xSecPolicies);
 			form.strictTransSec.Checked = this.xStrictTransSec;
 			form.stricttransval = this.xStrictTransVal;
 		}
@@ -379,7 +380,7 @@ public partial class ServerMaskForm : Form
 			RegistryKey LocalKey = Registry.LocalMachine;
 			// OpenSubKey returns null when the Profiles key is missing, so this key must already
 			// exist.
-			RegistryKey profilesKey = LocalKey.OpenSubKey("SOFTWARE\\ExampleSoft\\ServerMask\\Value\\Profiles", true);
+			RegistryKey profilesKey = LocalKey.OpenSubKey("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles", true);
 			RegistryKey profKey;
 
 			string[] profiles = profilesKey.GetSubKeyNames();
@@ -394,7 +395,7 @@ public partial class ServerMaskForm : Form
 			if(i == profiles.Length)
 				profilesKey.CreateSubKey(name);
 
-			profKey = LocalKey.OpenSubKey("SOFTWARE\\ExampleSoft\\ServerMask\\Value\\Profiles\\"+name, true);
+			profKey = LocalKey.OpenSubKey("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles\\"+name, true);
 			profKey.SetValue("GlblState", enabled ? "1" : "0");
 
 			string[] siteArray = new string[sites.Count];

@@ -299,7 +299,7 @@ namespace ServerMask
                 List<string> knowns = new List<string> { "Hide", "Emulate", "Randomize" };
                 RegistryKey strictModeKeys = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\ServerMask\Value\Profiles");
                 foreach (string l in strictModeKeys.GetSubKeyNames())
-                    if (knowns.IndexOf(l) == -1)
+                    if (knowns.FindIndex(k => string.Compare(k, l, true) == 0) == -1)
                         knowns.Add(l);
                 profiles.Clear();
                 profile.Items.Clear();

@@ -30,7 +30,7 @@ namespace ServerMask
 
                     for (int i = 1; i < arr.Length; i++)
                     {
-                        subdomainlist.Items.Add(arr[i]);
+                        subdomainlist.Items.Add(arr[i].Trim());
                     }
                 }
             }
