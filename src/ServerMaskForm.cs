@@ -265,13 +265,15 @@ namespace ServerMask
 
         void ServerMaskForm_Load(object sender, EventArgs e)
         {
+            // Dispose rather than Close: Mono validates every field on Close, and the interval
+            // fields left empty here would keep the window open.
             if (Global.os.Version.Major >= 6)
             {
-                if (Global.GetInstance().p80util.webInfo.Count == 0) { Close(); }
+                if (Global.GetInstance().p80util.webInfo.Count == 0) { Dispose(); }
             }
             else
             {
-                if (Global.GetInstance().metaUtl.webInfo.Count == 0) { Close(); }
+                if (Global.GetInstance().metaUtl.webInfo.Count == 0) { Dispose(); }
             }
         }
 

@@ -79,6 +79,14 @@ namespace ServerMask.Tests
             return form;
         }
 
+        public static void CopyProfile(string from, string to)
+        {
+            using (RegistryKey source = Key(@"Profiles\" + from))
+            using (RegistryKey target = Registry.LocalMachine.CreateSubKey(ValueKey + @"\Profiles\" + to))
+                foreach (string name in source.GetValueNames())
+                    target.SetValue(name, source.GetValue(name), source.GetValueKind(name));
+        }
+
         public static RegistryKey Key(string path)
         {
             return Registry.LocalMachine.OpenSubKey(ValueKey + (path.Length > 0 ? "\\" + path : ""));
