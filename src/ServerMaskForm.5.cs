@@ -30,6 +30,9 @@ namespace ServerMask
             private Button add, delete;
             private Control control;
             private int editCol;
+            // Set by a key pressed in the editor: the key that closes a message box comes up in
+            // the editor without having gone down there.
+            private bool keyDown;
 
             public ListGroup(int[] maxLengths, string defaultItemText,
                 CheckBox en, ListView listView, Button add, Button delete)
@@ -132,12 +135,21 @@ namespace ServerMask
                     editCol = 0;
                 lastItem = listView.SelectedItem;
                 control = CreateControl(editCol);
+                keyDown = false;
+                WatchKeyDown(control);
                 control.Text = lastItem.SubItems[editCol].Text;
                 control.Bounds = listView.GetCellBounds(lastItem, editCol);
                 listView.Controls.Add(control);
                 control.Focus();
                 if (control is TextBox)
                     ((TextBox)control).SelectAll();
+            }
+
+            private void WatchKeyDown(Control c)
+            {
+                c.KeyDown += delegate { keyDown = true; };
+                foreach (Control child in c.Controls)
+                    WatchKeyDown(child);
             }
 
             protected virtual void HideControl()
@@ -155,8 +167,9 @@ namespace ServerMask
 
             protected void control_KeyUp(object sender, KeyEventArgs e)
             {
-                if (!Editing())
+                if (!Editing() || !keyDown)
                     return;
+                keyDown = false;
                 if (e.KeyCode == Keys.Enter)
                     SaveEdit();
                 else if (e.KeyCode == Keys.Escape)
