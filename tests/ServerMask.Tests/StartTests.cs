@@ -14,19 +14,6 @@ namespace ServerMask.Tests
     /// </summary>
     public class StartTests
     {
-        static TreeListViewNode Node(Form form, string text)
-        {
-            TreeListViewNode machine = form.F<TreeListView>("sites").Nodes[0];
-            return machine.Nodes.Cast<TreeListViewNode>().Concat(machine.Nodes.Cast<TreeListViewNode>().SelectMany(p => p.Nodes.Cast<TreeListViewNode>()))
-                .First(n => n.Text == text);
-        }
-
-        public static void Select(Form form, string text)
-        {
-            Node(form, text).Selected = true;
-            Application.DoEvents();
-        }
-
         static string[] Children(TreeListViewNode node)
         {
             return node.Nodes.Cast<TreeListViewNode>().Select(n => n.Text).ToArray();
@@ -104,7 +91,7 @@ namespace ServerMask.Tests
             TestHost.Reset();
             using (ServerMaskForm form = TestHost.Start())
             {
-                Select(form, "Shop");
+                form.Select("Shop");
                 Assert.Equal(new[] { "shop.example.com", "www.shop.example.com" },
                     form.F<ComboBox>("internalIPMask").Items.Cast<string>().ToArray());
             }

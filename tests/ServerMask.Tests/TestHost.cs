@@ -5,8 +5,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ListView = LidorSystems.IntegralUI.Lists.ListView;
 using Microsoft.Win32;
 using Melvevio.Util;
+using LidorSystems.IntegralUI.Lists;
 using ServerMask;
 using Xunit;
 
@@ -85,6 +87,70 @@ namespace ServerMask.Tests
             using (RegistryKey target = Registry.LocalMachine.CreateSubKey(ValueKey + @"\Profiles\" + to))
                 foreach (string name in source.GetValueNames())
                     target.SetValue(name, source.GetValue(name), source.GetValueKind(name));
+        }
+
+        public static TreeListViewNode Node(this Form form, string text)
+        {
+            TreeListViewNode machine = form.F<TreeListView>("sites").Nodes[0];
+            return machine.Nodes.Cast<TreeListViewNode>()
+                .Concat(machine.Nodes.Cast<TreeListViewNode>().SelectMany(p => p.Nodes.Cast<TreeListViewNode>()))
+                .First(n => string.Compare(n.Text, text, true) == 0);
+        }
+
+        /// <summary>
+        /// A click on a profile or a site in the tree.
+        /// </summary>
+        public static void Select(this Form form, string text)
+        {
+            form.Node(text).Selected = true;
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Gives the site a profile of its own through Customize... in the sites menu.
+        /// </summary>
+        public static void Customize(this Form form, string site, string profile)
+        {
+            form.Select(site);
+            Dialogs(() => form.Menu("customizeToolStripMenuItem"), d =>
+            {
+                d.Find<TextBox>("profileNameBox").Text = profile;
+                d.Press("ok");
+            });
+        }
+
+        /// <summary>
+        /// Types into the open editor of a list and presses key there.
+        /// </summary>
+        public static Control Editor(this ListView list)
+        {
+            return list.Controls.Cast<Control>().LastOrDefault(c => !(c is ScrollBar));
+        }
+
+        public static void Type(this ListView list, string text, Keys key = Keys.Enter)
+        {
+            Control editor = list.Editor();
+            editor.Text = text;
+            Control field = editor.Controls.Count > 0 ? editor.Controls[0] : editor;
+            field.Call("OnKeyDown", new KeyEventArgs(key));
+            field.Call("OnKeyUp", new KeyEventArgs(key));
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// A click on a cell of the list.
+        /// </summary>
+        public static void ClickCell(this ListView list, int row, int col)
+        {
+            System.Drawing.Rectangle cell = list.GetCellBounds(list.Items[row], col);
+            list.Call("OnClick", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+            Application.DoEvents();
+        }
+
+        public static string[] Rows(this ListView list)
+        {
+            return list.Items.Cast<LidorSystems.IntegralUI.Lists.ListViewItem>()
+                .Select(i => string.Join("|", i.SubItems.Select(s => s.Text))).ToArray();
         }
 
         public static RegistryKey Key(string path)
