@@ -650,6 +650,8 @@ namespace ServerMask
                 DefaultProfileWarning w = new DefaultProfileWarning();
                 w.ShowDialog();
                 defProfileWarn = w.ShowWarning;
+                // Apply saves the choice as DefProfileWarn.
+                if (!defProfileWarn) EnableApply();
             }
         }
 

@@ -215,11 +215,14 @@ namespace ServerMask.Tests
             timer.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
-                if (dialog == null || handled.Count == handlers.Length)
+                if (dialog == null)
                     return;
                 handled.Add(dialog);
                 seen.Add(dialog.Text + ": " + MessageText(dialog));
-                handlers[handled.Count - 1](dialog);
+                // One more window than expected is closed, and fails the test below. A handler
+                // runs outside the tick, since the window it opens in turn needs the timer too.
+                Action<Form> handler = handled.Count > handlers.Length ? d => Close(d, DialogResult.Cancel) : handlers[handled.Count - 1];
+                dialog.BeginInvoke(handler, dialog);
             };
             timer.Start();
             try
