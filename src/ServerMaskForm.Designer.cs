@@ -1758,6 +1758,7 @@ namespace ServerMask
 			this.internalIPMask.Size = new System.Drawing.Size(163, 21);
 			this.internalIPMask.TabIndex = 27;
 			this.internalIPMask.SelectedIndexChanged += new System.EventHandler(this.internalIPMask_SelectedIndexChanged);
+			this.internalIPMask.TextChanged += new System.EventHandler(this.internalIPMask_SelectedIndexChanged);
 			// 
 			// enInternalIPMask
 			// 
@@ -1853,6 +1854,7 @@ namespace ServerMask
 			this.accesctlalowrogname.Name = "accesctlalowrogname";
 			this.accesctlalowrogname.Size = new System.Drawing.Size(424, 20);
 			this.accesctlalowrogname.TabIndex = 10;
+			this.accesctlalowrogname.TextChanged += new System.EventHandler(this.acsCtrlAllowOrg_Click);
 			// 
 			// xframeopt
 			// 
