@@ -7,7 +7,7 @@ namespace ServerMask
 {
     public partial class EditExtList : Form
     {
-        private List<string> list;
+        protected List<string> list;
 
         /// <summary>
         /// list must not be null. It is edited in place, and only when OK is clicked.

@@ -132,7 +132,7 @@ namespace ServerMask.Tests
                 form.Customize("Api", "Custom");
                 TestHost.Dialogs(() => form.ClickOn("conSecPolAdd"), d =>
                 {
-                    Add(d, "script-src 'self'", "policyText", "add");
+                    Add(d, "script-src 'self'", "extText", "add");
                     d.Press("ok");
                 });
                 TestHost.Dialogs(() => form.ClickOn("stricttransList"), d =>
