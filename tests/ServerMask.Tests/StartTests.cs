@@ -98,6 +98,31 @@ namespace ServerMask.Tests
         }
 
         [Fact]
+        public void BeforeVistaTheSitesComeFromTheIIS6Metabase()
+        {
+            TestHost.Reset(withSites: false);
+            string inetsrv = System.IO.Path.Combine(Environment.GetEnvironmentVariable("windir"), "System32", "inetsrv");
+            System.IO.File.Copy(System.IO.Path.Combine(TestHost.Root, "stubs", "IIS", "System32", "inetsrv", "MetaBase.xml"),
+                System.IO.Path.Combine(inetsrv, "MetaBase.xml"));
+            OperatingSystem os = Melvevio.Util.Global.os;
+            Melvevio.Util.Global.os = new OperatingSystem(PlatformID.Win32NT, new Version(5, 2));
+            try
+            {
+                using (ServerMaskForm form = TestHost.Start())
+                {
+                    Assert.Equal(new[] { "Api", "Default Web Site", "Intranet", "Shop" }, Children(form.Node("Hide")));
+                    form.Select("Shop");
+                    Assert.Equal(new[] { "shop.example.com", "www.shop.example.com" },
+                        form.F<ComboBox>("internalIPMask").Items.Cast<string>().ToArray());
+                }
+            }
+            finally
+            {
+                Melvevio.Util.Global.os = os;
+            }
+        }
+
+        [Fact]
         public void ApplyMirrorsTheProfilesAndEstateUnderWow6432Node()
         {
             TestHost.Reset();
