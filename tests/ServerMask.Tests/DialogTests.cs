@@ -42,6 +42,8 @@ namespace ServerMask.Tests
             using (ServerMaskForm form = TestHost.Start())
             {
                 form.Apply();
+                // The overlay lies over the advanced settings of a built-in profile.
+                form.ClickOn("showAdvanced");
                 Panel overlay = form.F<Panel>("hideScreen");
                 Assert.True(overlay.Visible);
                 TestHost.Dialogs(() => form.ClickOn("hideScreen"), d =>
@@ -53,7 +55,10 @@ namespace ServerMask.Tests
                 Assert.Equal("0", TestHost.Value("", "DefProfileWarn"));
             }
             using (ServerMaskForm form = TestHost.Start())
+            {
+                form.ClickOn("showAdvanced");
                 TestHost.Dialogs(() => form.ClickOn("hideScreen"));
+            }
         }
 
         [Fact]
