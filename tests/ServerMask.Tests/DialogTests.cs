@@ -89,10 +89,8 @@ namespace ServerMask.Tests
         [Fact]
         public void TheErrorFileListsAreSaved()
         {
-            TestHost.Reset();
-            using (ServerMaskForm form = TestHost.Start())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
-                form.Customize("Api", "Custom");
                 form.F<CheckBox>("enCustomErrors").Checked = true;
                 form.F<CheckBox>("enDyn404").Checked = true;
                 form.F<CheckBox>("enImage404").Checked = true;
@@ -131,10 +129,8 @@ namespace ServerMask.Tests
         [Fact]
         public void ContentSecurityAndStrictTransportPoliciesAreSavedAndKept()
         {
-            TestHost.Reset();
-            using (ServerMaskForm form = TestHost.Start())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
-                form.Customize("Api", "Custom");
                 TestHost.Dialogs(() => form.ClickOn("conSecPolAdd"), d =>
                 {
                     Add(d, "script-src 'self'", "extText", "add");

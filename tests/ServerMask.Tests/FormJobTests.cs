@@ -12,14 +12,6 @@ namespace ServerMask.Tests
     /// </summary>
     public class FormJobTests
     {
-        static ServerMaskForm CustomForm()
-        {
-            TestHost.Reset();
-            ServerMaskForm form = TestHost.Start();
-            form.Customize("Api", "Custom");
-            return form;
-        }
-
         static object Custom(string name)
         {
             return TestHost.Value(@"Profiles\Custom", name);
@@ -77,7 +69,7 @@ namespace ServerMask.Tests
         [Fact]
         public void ACustomProfileWithoutSitesIsRemoved()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 form.Apply();
                 form.Menu("hideToolStripMenuItem");
@@ -95,7 +87,7 @@ namespace ServerMask.Tests
         [Fact]
         public void TheServerHeaderOptionsAreSavedAndABadIntervalIsRefused()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 form.F<RadioButton>("masqHeader").Checked = true;
                 form.F<ComboBox>("masqHeaderVal").SelectedItem = "nginx/1.24.0";
@@ -122,7 +114,7 @@ namespace ServerMask.Tests
         [Fact]
         public void TheErrorPageOptionsAreSaved()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 Check(form, "enCustomErrors");
                 Check(form, "maskErrors");
@@ -138,7 +130,7 @@ namespace ServerMask.Tests
         [Fact]
         public void CustomErrorsSetTheErrorModeOfTheProfilesSites()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 Check(form, "enCustomErrors");
                 form.Apply();
@@ -155,7 +147,7 @@ namespace ServerMask.Tests
         [Fact]
         public void TheAdvancedOptionsAreSaved()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 Check(form, "emulateETag");
                 form.F<ComboBox>("eTagValue").SelectedIndex = 2;
@@ -185,7 +177,7 @@ namespace ServerMask.Tests
         [Fact]
         public void TheAppSecurityOptionsAreSaved()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 Check(form, "xContentTypeOptions");
                 Check(form, "xXssProtection");
@@ -230,7 +222,7 @@ namespace ServerMask.Tests
         [Fact]
         public void SwitchingProfilesAndSitesKeepsUnsavedEdits()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 form.Customize("Shop", "Other");
                 form.F<RadioButton>("customHeader").Checked = true;

@@ -11,14 +11,6 @@ namespace ServerMask.Tests
     /// </summary>
     public class ListGroupTests
     {
-        static ServerMaskForm CustomForm()
-        {
-            TestHost.Reset();
-            ServerMaskForm form = TestHost.Start();
-            form.Customize("Api", "Custom");
-            return form;
-        }
-
         static string[] RowsAfterRestart(string list)
         {
             using (ServerMaskForm form = TestHost.Start())
@@ -31,7 +23,7 @@ namespace ServerMask.Tests
         [Fact]
         public void HeadersAddedAndRemovedReachTheRegistryAndComeBack()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 form.F<CheckBox>("enHeaderA").Checked = true;
                 form.ClickOn("addHeaderA");
@@ -53,7 +45,7 @@ namespace ServerMask.Tests
         [Fact]
         public void HeaderNamesAreCheckedForCharactersAndDuplicates()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 form.F<CheckBox>("enHeaderA").Checked = true;
                 ListView added = form.F<ListView>("headersA");
@@ -76,7 +68,7 @@ namespace ServerMask.Tests
         [Fact]
         public void GenerateNamesAddsFiveMasksForTheSelectedHost()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 form.F<CheckBox>("enCookie").Checked = true;
                 form.ClickOn("addCookie");
@@ -94,7 +86,7 @@ namespace ServerMask.Tests
         [Fact]
         public void GenerateAddsFiveDecoysAndADuplicateNameIsRefused()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 form.F<CheckBox>("enDecoy").Checked = true;
                 form.ClickOn("generateDecoys");
@@ -114,7 +106,7 @@ namespace ServerMask.Tests
         [Fact]
         public void AnIPRangeEndingBelowItsStartIsRefused()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 form.F<CheckBox>("enIPMask").Checked = true;
                 form.ClickOn("addIPMask");
@@ -133,7 +125,7 @@ namespace ServerMask.Tests
         [Fact]
         public void AnInvalidEditHoldsTheUserUntilItIsDropped()
         {
-            using (ServerMaskForm form = CustomForm())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
                 form.F<CheckBox>("enHeaderR").Checked = true;
                 form.ClickOn("addHeaderR");

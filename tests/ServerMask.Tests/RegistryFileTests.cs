@@ -46,11 +46,9 @@ namespace ServerMask.Tests
         [Fact]
         public void ExportWritesTheAppliedProfilesAndImportReloadsAnEditedFile()
         {
-            TestHost.Reset();
             string file = Path.Combine(TestHost.Work, "export" + DateTime.Now.Ticks + ".reg");
-            using (ServerMaskForm form = TestHost.Start())
+            using (ServerMaskForm form = TestHost.CustomForm())
             {
-                form.Customize("Api", "Custom");
                 form.F<RadioButton>("randHeader").Checked = true;
                 form.F<TextBox>("headerInt").Text = "45";
                 form.Apply();

@@ -153,6 +153,17 @@ namespace ServerMask.Tests
                 .Select(i => string.Join("|", i.SubItems.Select(s => s.Text))).ToArray();
         }
 
+        /// <summary>
+        /// The window of a new install, with the site Api in a profile of its own, "Custom".
+        /// </summary>
+        public static ServerMaskForm CustomForm()
+        {
+            Reset();
+            ServerMaskForm form = Start();
+            form.Customize("Api", "Custom");
+            return form;
+        }
+
         public static RegistryKey Key(string path)
         {
             return Registry.LocalMachine.OpenSubKey(ValueKey + (path.Length > 0 ? "\\" + path : ""));
