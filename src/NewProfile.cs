@@ -30,6 +30,13 @@ namespace ServerMask
                 return;
             }
 
+            // A backslash would make the profile's registry key a nested one.
+            if (name.IndexOf('\\') != -1)
+            {
+                MessageBox.Show(this, "A profile name can't contain '\\'.", Text);
+                return;
+            }
+
             foreach (string existing in profileNames)
             {
                 // Profiles are registry keys, whose names are case-insensitive.

@@ -697,6 +697,13 @@ namespace ServerMask
                 ToggleAll();
                 EnableApply();
             }
+            else
+            {
+                // The profile list goes back from "Customize..." to the site's profile without moving it.
+                loading = true;
+                profile.SelectedIndex = profile.FindStringExact(curProfile.Name);
+                loading = false;
+            }
         }
         /// <summary>
         /// profileName must match an existing profile. Otherwise the loop ends with index equal to

@@ -305,6 +305,8 @@ namespace ServerMask
                         knowns.Add(l);
                 profiles.Clear();
                 profile.Items.Clear();
+                // The custom profiles' entries of the sites menu lie between Randomize and "Customize...".
+                while (sitesMenu.Items.Count > 7) sitesMenu.Items.RemoveAt(6);
                 foreach (string n in knowns)
                 {
                     profile.Items.Add(n);

@@ -14,6 +14,8 @@ namespace Melvevio.ProductActivation
     public class Activation
     {
         private const string KeyPath = @"SOFTWARE\Melvevio\ServerMask";
+        // Outside KeyPath, which File > Export writes and File > Import reads whole.
+        private const string TrialKeyPath = @"SOFTWARE\Melvevio\ServerMaskTrial";
         private const int TrialDays = 30;
 
         public Actions m_RetAction = Actions.eTrial;
@@ -35,7 +37,7 @@ namespace Melvevio.ProductActivation
         /// </summary>
         public void RunActivation()
         {
-            RegistryKey key = Registry.LocalMachine.CreateSubKey(KeyPath);
+            RegistryKey key = Registry.LocalMachine.CreateSubKey(TrialKeyPath);
             string start = key.GetValue("TrialStart") as string;
             if (start == null)
             {

@@ -62,7 +62,7 @@ namespace ServerMask.Tests
         }
 
         [Fact]
-        public void CustomizeMakesANamedProfileForTheSiteAndRefusesEmptyOrTakenNames()
+        public void CustomizeMakesANamedProfileForTheSiteAndRefusesEmptyTakenOrNestedNames()
         {
             TestHost.Reset();
             using (ServerMaskForm form = TestHost.Start())
@@ -72,10 +72,12 @@ namespace ServerMask.Tests
                 {
                     d.Press("ok");
                     Add(d, "hide", "profileNameBox", "ok");
+                    Add(d, @"Web\Edge", "profileNameBox", "ok");
                     Add(d, "Store", "profileNameBox", "ok");
-                }, TestHost.Ok, TestHost.Ok);
+                }, TestHost.Ok, TestHost.Ok, TestHost.Ok);
                 Assert.Equal("New Profile: Please enter a name for the new profile.", seen[1]);
                 Assert.Equal("New Profile: A profile named 'hide' already exists.", seen[2]);
+                Assert.Equal(@"New Profile: A profile name can't contain '\'.", seen[3]);
                 TreeListViewNode store = form.Node("Store");
                 Assert.Equal(new[] { "Shop" }, store.Nodes.Cast<TreeListViewNode>().Select(n => n.Text));
                 Assert.Equal(4, store.ImageIndex);
@@ -83,6 +85,21 @@ namespace ServerMask.Tests
                 Assert.Contains("Store", form.F<ContextMenuStrip>("sitesMenu").Items.Cast<ToolStripItem>().Select(i => i.Text));
                 form.Apply();
                 Assert.Equal(new[] { "3,0,,0" }, (string[])TestHost.Value(@"Profiles\Store", "Sites"));
+            }
+        }
+
+        [Fact]
+        public void ACancelledCustomizeLeavesTheSiteInItsLockedProfile()
+        {
+            TestHost.Reset();
+            using (ServerMaskForm form = TestHost.Start())
+            {
+                form.Select("Api");
+                ComboBox profile = form.F<ComboBox>("profile");
+                TestHost.Dialogs(() => profile.SelectedItem = "Customize...", d => d.Press("cancel"));
+                Assert.Equal("Hide", profile.Text);
+                form.F<RadioButton>("on").Checked = true;
+                Assert.False(form.F<GroupBox>("serverHeaderGroupBox").Enabled);
             }
         }
 

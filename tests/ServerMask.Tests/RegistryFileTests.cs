@@ -4,6 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
+using Melvevio.Util;
 using Xunit;
 
 namespace ServerMask.Tests
@@ -44,7 +46,7 @@ namespace ServerMask.Tests
         }
 
         [Fact]
-        public void ExportWritesTheAppliedProfilesAndImportReloadsAnEditedFile()
+        public void ExportWritesTheAppliedProfilesButNotTheTrialAndImportReloadsAnEditedFile()
         {
             string file = Path.Combine(TestHost.Work, "export" + DateTime.Now.Ticks + ".reg");
             using (ServerMaskForm form = TestHost.CustomForm())
@@ -60,13 +62,34 @@ namespace ServerMask.Tests
                 string exported = File.ReadAllText(file, Encoding.Unicode);
                 Assert.Contains("\\profiles\\custom]\r\n", exported);
                 Assert.Contains("\"ChngInt\"=\"45\"", exported);
+                Assert.DoesNotContain("TrialStart", exported);
 
-                File.WriteAllText(file, exported.Replace("\"ChngInt\"=\"45\"", "\"ChngInt\"=\"90\""), Encoding.Unicode);
+                // A trial start put into the file doesn't renew an expired trial.
+                using (RegistryKey trial = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Melvevio\ServerMaskTrial"))
+                    trial.SetValue("TrialStart", DateTime.UtcNow.AddDays(-31).ToString("o"));
+                File.WriteAllText(file, exported.Replace("\"ChngInt\"=\"45\"", "\"ChngInt\"=\"90\"")
+                    .Replace("ServerMask]\r\n", "ServerMask]\r\n\"TrialStart\"=\"" + DateTime.UtcNow.ToString("o") + "\"\r\n"), Encoding.Unicode);
                 TestHost.Dialogs(() => form.Menu("importSettingsToolStripMenuItem"), d => ChooseFile(d, file));
+                Assert.Contains("has expired", TestHost.Dialogs(() => Global.GetInstance().act.RunActivation(), TestHost.Ok)[0]);
                 Assert.Equal("90", TestHost.Value(@"Profiles\Custom", "ChngInt"));
                 form.Select("Custom");
                 Assert.Equal("90", form.F<TextBox>("headerInt").Text);
                 Assert.False(form.F<Button>("apply").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ImportRebuildsTheSitesMenuFromTheImportedProfiles()
+        {
+            TestHost.Reset();
+            TestHost.CopyProfile("Hide", "Staging");
+            using (ServerMaskForm form = TestHost.Start())
+            {
+                // Custom is not applied, so the imported settings hold only Staging.
+                form.Customize("Api", "Custom");
+                TestHost.Dialogs(() => form.Menu("importSettingsToolStripMenuItem"), d => ChooseFile(d, Path.Combine(TestHost.Root, "src", "ServerMask.reg")));
+                Assert.Equal(new[] { "Start Protecting", "Stop Protecting", "", "Hide", "Emulate", "Randomize", "staging", "Customize..." },
+                    form.F<ContextMenuStrip>("sitesMenu").Items.Cast<ToolStripItem>().Select(i => i.Text));
             }
         }
     }

@@ -61,7 +61,7 @@ namespace ServerMask.Tests
         public void AnExpiredTrialOpensNoWindow()
         {
             TestHost.Reset();
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\ServerMask", true))
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Melvevio\ServerMaskTrial"))
                 key.SetValue("TrialStart", DateTime.UtcNow.AddDays(-31).ToString("o"));
             MethodInfo main = typeof(ServerMaskForm).Assembly.GetType("ServerMask.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             bool windowOpened = false;
@@ -81,7 +81,7 @@ namespace ServerMask.Tests
             TestHost.Reset();
             Melvevio.Util.Global.GetInstance().act.RunActivation();
             Assert.Equal(Melvevio.Util.Actions.eTrial, Melvevio.Util.Global.GetInstance().act.m_RetAction);
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\ServerMask"))
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\ServerMaskTrial"))
                 Assert.True((DateTime.UtcNow - DateTime.Parse((string)key.GetValue("TrialStart")).ToUniversalTime()).TotalMinutes < 5);
         }
 
