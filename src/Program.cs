@@ -25,9 +25,16 @@ namespace ServerMask
             }
             catch (Exception)
             {
-                // Only reached when OpenExisting throws, i.e. no other copy holds the name; the
-                // new mutex is owned by this thread until released below.
-                mutex = new Mutex(true, mutexName);
+                // Only reached when OpenExisting throws, i.e. no other copy held the name. A copy
+                // started at the same moment may still create it first; then this one doesn't own
+                // it and reports that copy as above.
+                bool owned;
+                mutex = new Mutex(true, mutexName, out owned);
+                if (!owned)
+                {
+                    MessageBox.Show("ServerMask is already running.", "ServerMask", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);

@@ -308,6 +308,7 @@ namespace ServerMask
             EditExtList extList = new EditExtList("Static", curProfile.ExtList);
             if (extList.ShowDialog() == DialogResult.OK)
                 EnableApply();
+            extList.Dispose();
         }
         private void enDyn404_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -320,6 +321,7 @@ namespace ServerMask
             EditExtList extList = new EditExtList("Dynamic 404", curProfile.DynExtList);
             if (extList.ShowDialog() == DialogResult.OK)
                 EnableApply();
+            extList.Dispose();
         }
         private void enImage404_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -515,6 +517,7 @@ namespace ServerMask
                 // previous list.
                 secpolicies = cspobj.consSecList;
             }
+            cspobj.Dispose();
         }
 
         private void stricttransList_Click(object sender, EventArgs e)

@@ -157,11 +157,11 @@ namespace ServerMask
                     int j = rand.Next(9);
                     int c;
                     if (i != 0 && j < 2)
-                        c = rand.Next((int)((byte)'0'), (int)((byte)'9'));
+                        c = rand.Next((int)((byte)'0'), (int)((byte)'9') + 1);
                     else if (j < 5)
-                        c = rand.Next((int)((byte)'B'), (int)((byte)'Z'));
+                        c = rand.Next((int)((byte)'A'), (int)((byte)'Z') + 1);
                     else
-                        c = rand.Next((int)((byte)'a'), (int)((byte)'z'));
+                        c = rand.Next((int)((byte)'a'), (int)((byte)'z') + 1);
                     newMask += (char)c;
                 }
                 return newMask;
@@ -672,6 +672,7 @@ namespace ServerMask
                 this.decoyInt = profile.decoyInt;
                 this.decoys.InsertRange(0, profile.decoys.ToArray());
 
+                this.enCustomErrorsPState = profile.enCustomErrorsPState;
                 this.enCustomErrors = profile.enCustomErrors;
                 this.maskErrors = profile.maskErrors;
                 this.directory = profile.directory;

@@ -393,7 +393,7 @@ public partial class ServerMaskForm : Form
 			// The loop ran to the end only when no subkey matched the name, so the profile key is
 			// created just once.
 			if(i == profiles.Length)
-				profilesKey.CreateSubKey(name);
+				profilesKey.CreateSubKey(name).Close();
 
 			profKey = LocalKey.OpenSubKey("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles\\"+name, true);
 			profKey.SetValue("GlblState", enabled ? "1" : "0");

@@ -407,6 +407,7 @@ namespace ServerMask
                 apply.Enabled = false;
                 statickey.Close();
                 strictmode.Close();
+                ekey.Close();
             }
             catch (Exception ex)
             {
@@ -591,11 +592,9 @@ namespace ServerMask
                 startProtectingToolStripMenuItem.Enabled = !on.Checked;
                 stopProtectingToolStripMenuItem.Enabled = on.Checked;
                 this.sites.ResumeUpdate();
-                // The status label text is assumed to end in the word for the previous state, so
-                // the suffix length to strip depends on the new state: turning on strips "OFF" (3
-                // chars), turning off strips "ON" (2). This works only because the event fires on
-                // a real state change.
-                status.Text = status.Text.Substring(0, status.Text.Length - (on.Checked ? "OFF".Length : "ON".Length));
+                // The status label text ends in the word for the state it last showed, after its
+                // last space; that word is replaced by the new state's.
+                status.Text = status.Text.Substring(0, status.Text.LastIndexOf(' ') + 1);
                 status.Text += (on.Checked ? "ON" : "OFF");
 
 

@@ -141,6 +141,13 @@ namespace ServerMask.Tests
                 Check(form, "enCustomErrors", false);
                 form.Apply();
                 Assert.Contains("<httpErrors errorMode=\"DetailedLocalOnly\" />", File.ReadAllText(TestHost.ConfigFile).Split(new[] { "<location path=\"Api\">" }, 0)[1]);
+                // A profile made from one whose sites have custom errors switches them back too.
+                Check(form, "enCustomErrors");
+                form.Apply();
+                form.Customize("Api", "Second");
+                Check(form, "enCustomErrors", false);
+                form.Apply();
+                Assert.Contains("<httpErrors errorMode=\"DetailedLocalOnly\" />", File.ReadAllText(TestHost.ConfigFile).Split(new[] { "<location path=\"Api\">" }, 0)[1]);
             }
         }
 
