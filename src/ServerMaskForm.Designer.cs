@@ -161,7 +161,7 @@ namespace ServerMask
 			this.appSecGroupBox = new System.Windows.Forms.GroupBox();
 			this.stricttransList = new System.Windows.Forms.Button();
 			this.strictTransSec = new System.Windows.Forms.CheckBox();
-			this.accesctlalowrogname = new System.Windows.Forms.TextBox();
+			this.acsCtrlAllowOrgName = new System.Windows.Forms.TextBox();
 			this.xframeopt = new System.Windows.Forms.CheckBox();
 			this.conSecPolAdd = new System.Windows.Forms.Button();
 			this.acsCtrlAllowOrg = new System.Windows.Forms.CheckBox();
@@ -1811,7 +1811,7 @@ namespace ServerMask
 			// 
 			this.appSecGroupBox.Controls.Add(this.stricttransList);
 			this.appSecGroupBox.Controls.Add(this.strictTransSec);
-			this.appSecGroupBox.Controls.Add(this.accesctlalowrogname);
+			this.appSecGroupBox.Controls.Add(this.acsCtrlAllowOrgName);
 			this.appSecGroupBox.Controls.Add(this.xframeopt);
 			this.appSecGroupBox.Controls.Add(this.conSecPolAdd);
 			this.appSecGroupBox.Controls.Add(this.acsCtrlAllowOrg);
@@ -1846,15 +1846,15 @@ namespace ServerMask
 			this.strictTransSec.TabIndex = 11;
 			this.strictTransSec.Text = "Control browser accessability of site over secure connnection.";
 			this.strictTransSec.UseVisualStyleBackColor = true;
-			this.strictTransSec.CheckedChanged += new System.EventHandler(this.strctTransSec_CheckedChanged);
+			this.strictTransSec.CheckedChanged += new System.EventHandler(this.strictTransSec_CheckedChanged);
 			// 
-			// accesctlalowrogname
+			// acsCtrlAllowOrgName
 			// 
-			this.accesctlalowrogname.Location = new System.Drawing.Point(43, 211);
-			this.accesctlalowrogname.Name = "accesctlalowrogname";
-			this.accesctlalowrogname.Size = new System.Drawing.Size(424, 20);
-			this.accesctlalowrogname.TabIndex = 10;
-			this.accesctlalowrogname.TextChanged += new System.EventHandler(this.acsCtrlAllowOrg_Click);
+			this.acsCtrlAllowOrgName.Location = new System.Drawing.Point(43, 211);
+			this.acsCtrlAllowOrgName.Name = "acsCtrlAllowOrgName";
+			this.acsCtrlAllowOrgName.Size = new System.Drawing.Size(424, 20);
+			this.acsCtrlAllowOrgName.TabIndex = 10;
+			this.acsCtrlAllowOrgName.TextChanged += new System.EventHandler(this.acsCtrlAllowOrgName_TextChanged);
 			// 
 			// xframeopt
 			// 

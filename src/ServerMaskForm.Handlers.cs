@@ -492,12 +492,12 @@ namespace ServerMask
             EnableApply();
         }
 
-        private void strctTransSec_CheckedChanged(object sender, EventArgs e)
+        private void strictTransSec_CheckedChanged(object sender, EventArgs e)
         {
             EnableApply();
         }
 
-        private void acsCtrlAllowOrg_Click(object sender, EventArgs e)
+        private void acsCtrlAllowOrgName_TextChanged(object sender, EventArgs e)
         {
             EnableApply();
         }

@@ -265,24 +265,24 @@ namespace ServerMask
         /// </summary>
         class CookieDecoyGroup : CookieGroup
         {
-            // Cookie masking group controls
-            private TextBox cookieInt;
-            private Label cookieIntL1, cookieIntL2;
+            // Cookie decoy group controls
+            private TextBox decoyInt;
+            private Label decoyIntL1, decoyIntL2;
 
             public CookieDecoyGroup(int[] maxLengths, string defaultItemText,
                 CheckBox en, ListView listView, Button add, Button delete, 
-                TextBox cookieInt, Label cookieIntL1, Label cookieIntL2)
+                TextBox decoyInt, Label decoyIntL1, Label decoyIntL2)
                 : base(maxLengths, defaultItemText, en, listView, add, delete)
             {
-                this.cookieInt = cookieInt;
-                this.cookieIntL1 = cookieIntL1;
-                this.cookieIntL2 = cookieIntL2;
+                this.decoyInt = decoyInt;
+                this.decoyIntL1 = decoyIntL1;
+                this.decoyIntL2 = decoyIntL2;
             }
 
             public override void Enable(bool en)
             {
                 base.Enable(en);
-                cookieInt.Enabled = cookieIntL1.Enabled = cookieIntL2.Enabled =
+                decoyInt.Enabled = decoyIntL1.Enabled = decoyIntL2.Enabled =
                     en && this.en.Checked;
             }
 
@@ -479,7 +479,7 @@ namespace ServerMask
             // response security headers
             private bool xContTypeOpt;
             private bool xSsProtection;
-            private bool xFameOpt;
+            private bool xFrameOpt;
             private string xFrameType;
             private bool xContSecPol;
             private bool xAcsCtlAlwOrg;
@@ -506,7 +506,7 @@ namespace ServerMask
                     string[] items = ps.Split(',');
                         // Find the corresponding site with the given name
                     ArrayList webInfo = Global.os.Version.Major >= 6 ? 
-                            Global.GetInstance().p80util.webInfo :
+                            Global.GetInstance().iis7ConfigUtil.webInfo :
                             Global.GetInstance().metaUtl.webInfo;
                     foreach (WebEntry entry in webInfo)
                     {
@@ -613,7 +613,7 @@ namespace ServerMask
                 xContTypeOpt = profile.GetValue("xContTypeOpt").ToString() == "1";
                 xSsProtection = profile.GetValue("xSsProtection").ToString() == "1";
 
-                xFameOpt = profile.GetValue("xFrameOpt").ToString() == "1";
+                xFrameOpt = profile.GetValue("xFrameOpt").ToString() == "1";
                 xFrameType = profile.GetValue("xFrameType").ToString();
 
                 xContSecPol = profile.GetValue("xContSecPol").ToString() == "1";
@@ -710,7 +710,7 @@ namespace ServerMask
 
                 this.xContTypeOpt = profile.xContTypeOpt;
                 this.xSsProtection = profile.xSsProtection;
-                this.xFameOpt = profile.xFameOpt;
+                this.xFrameOpt = profile.xFrameOpt;
                 this.xFrameType = profile.xFrameType;
                 this.xContSecPol = profile.xContSecPol;
                 this.xAcsCtlAlwOrg = profile.xAcsCtlAlwOrg;
@@ -769,7 +769,7 @@ namespace ServerMask
                 }
                 form.sites.Nodes[0].Nodes.Insert(i, node);
 
-                // Add profile to tray menu
+                // Add profile to sites menu
                 if (node.ImageIndex == 4)
                 {
                     int j;

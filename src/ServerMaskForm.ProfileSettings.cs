@@ -159,9 +159,9 @@ public partial class ServerMaskForm : Form
 				form.internalIPMask.Text = site.InternalIPMask;
 				form.internalIPMask.Items.Clear();
 
-				// Version 6 and later read site bindings through p80util; older systems read them
+				// Version 6 and later read site bindings through iis7ConfigUtil; older systems read them
 				// through metaUtl.
-				ArrayList entries = Global.os.Version.Major >= 6 ? Global.GetInstance().p80util.webInfo : Global.GetInstance().metaUtl.webInfo;
+				ArrayList entries = Global.os.Version.Major >= 6 ? Global.GetInstance().iis7ConfigUtil.webInfo : Global.GetInstance().metaUtl.webInfo;
 				foreach(WebEntry entry in entries)
 				{
 					if(site.ID == entry.name)
@@ -247,13 +247,13 @@ public partial class ServerMaskForm : Form
 
 			form.xContentTypeOptions.Checked = this.xContTypeOpt;
 			form.xXssProtection.Checked = this.xSsProtection;
-			form.xframeopt.Checked = this.xFameOpt;
+			form.xframeopt.Checked = this.xFrameOpt;
 			form.xFrmOpt_Deny.Checked = this.xFrameType == "DENY" ? true : false;
 			// Any value other than "DENY" shows as SAMEORIGIN.
 			form.xFrmOpt_SameOrigin.Checked = this.xFrameType == "DENY" ? false : true;
 			form.contSecPol.Checked = this.xContSecPol;
 			form.acsCtrlAllowOrg.Checked = this.xAcsCtlAlwOrg;
-			form.accesctlalowrogname.Text = this.xAcsCtlAlwDomains;
+			form.acsCtrlAllowOrgName.Text = this.xAcsCtlAlwDomains;
 			// A copy, since SaveUI clears this profile's list before it copies the form's back.
 			form.secpolicies = new List<string>(this.xSecPolicies);
 			form.strictTransSec.Checked = this.xStrictTransSec;
@@ -364,11 +364,11 @@ public partial class ServerMaskForm : Form
 
 			this.xContTypeOpt = form.xContentTypeOptions.Checked;
 			this.xSsProtection = form.xXssProtection.Checked;
-			this.xFameOpt = form.xframeopt.Checked;
+			this.xFrameOpt = form.xframeopt.Checked;
 			this.xFrameType = form.xFrmOpt_Deny.Checked ? "DENY" : "SAMEORIGIN";
 			this.xContSecPol = form.contSecPol.Checked;
 			this.xAcsCtlAlwOrg = form.acsCtrlAllowOrg.Checked;
-			this.xAcsCtlAlwDomains = form.accesctlalowrogname.Text;
+			this.xAcsCtlAlwDomains = form.acsCtrlAllowOrgName.Text;
 			this.xSecPolicies.Clear();
 			this.xSecPolicies.InsertRange(0, form.secpolicies.ToArray());
 			this.xStrictTransSec = form.strictTransSec.Checked;
@@ -441,7 +441,7 @@ public partial class ServerMaskForm : Form
 				if(enCustomErrors || enCustomErrorsPState)
 				{
 					enCustomErrorsPState = enCustomErrors;
-					ArrayList entries = Global.GetInstance().p80util.webInfo;
+					ArrayList entries = Global.GetInstance().iis7ConfigUtil.webInfo;
 					for(i = 0; i < sites.Count; i++)
 					{
 						foreach(WebEntry entry in entries)
@@ -450,7 +450,7 @@ public partial class ServerMaskForm : Form
 							// here, while LoadUI matches by ID against entry.name.
 							if(sites[i].Name == entry.comment)
 							{
-								Global.GetInstance().p80util.SetErrorValueOnMode(entry.comment, true, enCustomErrors ? "Detailed":"DetailedLocalOnly");
+								Global.GetInstance().iis7ConfigUtil.SetErrorMode(entry.comment, true, enCustomErrors ? "Detailed":"DetailedLocalOnly");
 								break;
 							}
 						}
@@ -506,7 +506,7 @@ public partial class ServerMaskForm : Form
 
 			profKey.SetValue("xContTypeOpt", this.xContTypeOpt ? "1" : "0");
 			profKey.SetValue("xSsProtection", this.xSsProtection ? "1" : "0");
-			profKey.SetValue("xFrameOpt", this.xFameOpt ? "1" : "0");
+			profKey.SetValue("xFrameOpt", this.xFrameOpt ? "1" : "0");
 			profKey.SetValue("xFrameType", this.xFrameType);
 			profKey.SetValue("xContSecPol", this.xContSecPol ? "1" : "0");
 			profKey.SetValue("xAcsCtlAlwOrg", this.xAcsCtlAlwOrg ? "1" : "0");

@@ -209,7 +209,7 @@ namespace ServerMask
         private Button conSecPolAdd;
         private CheckBox acsCtrlAllowOrg;
         private CheckBox xframeopt;
-        private TextBox accesctlalowrogname;
+        private TextBox acsCtrlAllowOrgName;
         private CheckBox strictTransSec;
         private Button stricttransList;
 
@@ -238,12 +238,12 @@ namespace ServerMask
             activateAbout.Text = "&About...";
 
             bool webs;
-            // IIS 7 and later (Windows Vista and later, major version 6) is read through p80util;
+            // IIS 7 and later (Windows Vista and later, major version 6) is read through iis7ConfigUtil;
             // older versions are read through the metabase utility. The same split is used in Load
             // and LoadSettings.
             if (Global.os.Version.Major >= 6)
             {
-                webs = Global.GetInstance().p80util.GetWebFolderInfo(true);
+                webs = Global.GetInstance().iis7ConfigUtil.GetWebFolderInfo(true);
             }
             else
             {
@@ -269,7 +269,7 @@ namespace ServerMask
             // fields left empty here would keep the window open.
             if (Global.os.Version.Major >= 6)
             {
-                if (Global.GetInstance().p80util.webInfo.Count == 0) { Dispose(); }
+                if (Global.GetInstance().iis7ConfigUtil.webInfo.Count == 0) { Dispose(); }
             }
             else
             {
@@ -299,8 +299,8 @@ namespace ServerMask
                 // The three built-in profiles always come first and in this order, so profiles[0]
                 // is always "Hide". Registry subkeys that duplicate a built-in name are skipped.
                 List<string> knowns = new List<string> { "Hide", "Emulate", "Randomize" };
-                RegistryKey strictModeKeys = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\ServerMask\Value\Profiles");
-                foreach (string l in strictModeKeys.GetSubKeyNames())
+                RegistryKey profilesKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\ServerMask\Value\Profiles");
+                foreach (string l in profilesKey.GetSubKeyNames())
                     if (knowns.FindIndex(k => string.Compare(k, l, true) == 0) == -1)
                         knowns.Add(l);
                 profiles.Clear();
@@ -313,7 +313,7 @@ namespace ServerMask
                     profiles.Add(new Profile(n));
                     profiles[profiles.Count - 1].LoadSitesUI(this, null);
                 }
-                ArrayList webInfo = Global.os.Version.Major >= 6 ? Global.GetInstance().p80util.webInfo : Global.GetInstance().metaUtl.webInfo;
+                ArrayList webInfo = Global.os.Version.Major >= 6 ? Global.GetInstance().iis7ConfigUtil.webInfo : Global.GetInstance().metaUtl.webInfo;
                 foreach (Melvevio.MetabaseUtl.WebEntry w in webInfo)
                 {
                     int i;
@@ -349,7 +349,7 @@ namespace ServerMask
                 UpdateSitesMenu();
                 sites.Nodes[0].Expand();
                 sites.Nodes[0].Nodes[0].Expand();
-                strictModeKeys.Close();
+                profilesKey.Close();
                 serverheaders.Close();
                 statickey.Close();
             }
@@ -378,13 +378,13 @@ namespace ServerMask
                 //Default profile warning
                 statickey.SetValue("DefProfileWarn", defProfileWarn ? "1" : "0");
 
-                RegistryKey strictmode = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\ServerMask\Value\Profiles", true);
+                RegistryKey profilesKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\ServerMask\Value\Profiles", true);
                 // Registry profile keys with no matching entry in the profile combo box are
                 // deleted, which is how removed profiles disappear from storage.
-                foreach (string l in strictmode.GetSubKeyNames())
+                foreach (string l in profilesKey.GetSubKeyNames())
                     if (profile.FindStringExact(l) == -1)
-                        strictmode.DeleteSubKeyTree(l);
-                strictmode.Close();
+                        profilesKey.DeleteSubKeyTree(l);
+                profilesKey.Close();
 
                 RegistryKey ekey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\ServerMask\Value\EKey", true);
                 // Each save flips "estate" between 0 and 1 rather than setting a fixed value, so a
@@ -399,14 +399,14 @@ namespace ServerMask
                 if ((((System.Environment.OSVersion.Version.Major >= 6) || Is32bitApp)))
                 {
                     RegistryUtil registryUtility = new RegistryUtil();
-                    registryUtility.CpyRegfolderFrmTo("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles", "SOFTWARE\\Wow6432Node\\Melvevio\\ServerMask\\Value\\Profiles");
-                    registryUtility.CpyRegfolderFrmTo("SOFTWARE\\Melvevio\\ServerMask\\Value\\Ekey", "SOFTWARE\\Wow6432Node\\Melvevio\\ServerMask\\Value\\Ekey");
+                    registryUtility.CopyKeyTree("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles", "SOFTWARE\\Wow6432Node\\Melvevio\\ServerMask\\Value\\Profiles");
+                    registryUtility.CopyKeyTree("SOFTWARE\\Melvevio\\ServerMask\\Value\\Ekey", "SOFTWARE\\Wow6432Node\\Melvevio\\ServerMask\\Value\\Ekey");
 
                 }
 
                 apply.Enabled = false;
                 statickey.Close();
-                strictmode.Close();
+                profilesKey.Close();
                 ekey.Close();
             }
             catch (Exception ex)

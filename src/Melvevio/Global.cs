@@ -26,7 +26,7 @@ namespace Melvevio.Util
         public static OperatingSystem os = Environment.OSVersion;
 
         public Activation act = new Activation();
-        public IIS7ConfigUtil p80util = new IIS7ConfigUtil();
+        public IIS7ConfigUtil iis7ConfigUtil = new IIS7ConfigUtil();
         public MetaBaseUtil metaUtl = new MetaBaseUtil();
         public Color green = Color.FromArgb(30, 175, 96);
         public Color red = Color.FromArgb(200, 50, 50);

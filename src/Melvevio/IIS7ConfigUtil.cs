@@ -47,7 +47,7 @@ namespace Melvevio.IIS7ConifgUitlRegistry
         /// Sets the httpErrors errorMode ("Detailed" or "DetailedLocalOnly") of one site, in its
         /// location element; createLocation adds the element when the site has none.
         /// </summary>
-        public void SetErrorValueOnMode(string siteName, bool createLocation, string mode)
+        public void SetErrorMode(string siteName, bool createLocation, string mode)
         {
             XDocument config = XDocument.Load(ConfigPath());
             XElement location = config.Root.Elements("location")

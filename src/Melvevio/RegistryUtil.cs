@@ -11,7 +11,7 @@ namespace Melvevio.IIS7ConifgUitlRegistry
         /// Makes the key "to" a copy of the key "from", with its values and subkeys; what "to"
         /// held before is replaced.
         /// </summary>
-        public void CpyRegfolderFrmTo(string from, string to)
+        public void CopyKeyTree(string from, string to)
         {
             RegistryKey source = Registry.LocalMachine.OpenSubKey(from);
             Registry.LocalMachine.DeleteSubKeyTree(to, false);

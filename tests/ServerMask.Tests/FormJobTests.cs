@@ -194,11 +194,11 @@ namespace ServerMask.Tests
                 form.Apply();
                 Assert.Equal(new[] { "1", "1", "1", "DENY", "1" }, new[] { "xContTypeOpt", "xSsProtection", "xFrameOpt", "xFrameType", "xAcsCtlAlwOrg" }.Select(Custom));
                 // The domains alone are a change to apply.
-                form.F<TextBox>("accesctlalowrogname").Text = "https://a.example.com";
+                form.F<TextBox>("acsCtrlAllowOrgName").Text = "https://a.example.com";
                 form.F<RadioButton>("xFrmOpt_SameOrigin").Checked = true;
                 form.Apply();
                 Assert.Equal(new[] { "SAMEORIGIN", "https://a.example.com" }, new[] { Custom("xFrameType"), Custom("xAcsCtlAlwDomains") });
-                form.F<TextBox>("accesctlalowrogname").Text = "https://b.example.com";
+                form.F<TextBox>("acsCtrlAllowOrgName").Text = "https://b.example.com";
                 form.Apply();
                 Assert.Equal("https://b.example.com", Custom("xAcsCtlAlwDomains"));
             }
