@@ -681,7 +681,7 @@ namespace ServerMask
                 // three items and never goes past the last one. For example, with 6 items the
                 // index runs from 3 to 4. A name that sorts before item 4 goes in at 4. A name
                 // that sorts after both goes in at 5, just before the last item.
-                for (index = 3; index < profile.Items.Count - 1; ++index)
+                for (index = (int)Constants.NumDefaultProfiles; index < profile.Items.Count - 1; ++index)
                 {
                     if (String.Compare(newProfile.ProfileName, profile.Items[index].ToString()) < 0)
                         break;

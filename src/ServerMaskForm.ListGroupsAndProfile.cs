@@ -251,7 +251,7 @@ namespace ServerMask
                     // All five rows are added between SuspendUpdate and ResumeUpdate, so the list
                     // redraws once.
                     listView.SuspendUpdate();
-                    for (int i = 0; i < 5; i++)
+                    for (int i = 0; i < (int)Constants.NumGeneratedMasks; i++)
                     {
                         AddItem(new string[] { hostName, GenerateRandomMask() }, true);
                     }
@@ -306,7 +306,7 @@ namespace ServerMask
             public void GenerateDecoys()
             {
                 listView.SuspendUpdate();
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < (int)Constants.NumGeneratedMasks; i++)
                     AddItem(new string[] { GenerateRandomMask() }, true);
                 listView.ResumeUpdate();
             }
@@ -721,13 +721,13 @@ namespace ServerMask
             }
 
             /// <summary>
-            /// Adds a site node under its profile's node. The image index is 6 when the site is
-            /// enabled and 5 otherwise.
+            /// Adds a site node under its profile's node. The image is SiteOn when the site is
+            /// enabled and SiteOff otherwise.
             /// </summary>
             public void AddSiteUI(ServerMaskForm form, Site site, bool select)
             {
                 TreeListViewNode node = new TreeListViewNode(site.Name);
-                node.ImageIndex = node.SelectedImageIndex = (site.Enabled ? 6 : 5);
+                node.ImageIndex = node.SelectedImageIndex = (int)(site.Enabled ? Icons.SiteOn : Icons.SiteOff);
                 node.Tag = site;
                 node.Selected = select;
 
@@ -749,10 +749,10 @@ namespace ServerMask
                 // Add profile to sites tree list
                 TreeListViewNode node = new TreeListViewNode(this.name);
                 // The three names Hide, Emulate and Randomize get their own images. Any other name
-                // gets image 4.
+                // gets the Custom image.
                 node.ImageIndex = node.SelectedImageIndex = 
-                    (name == "Hide" ? 1 : name == "Emulate" ? 2 : 
-                     name == "Randomize" ? 3 : 4);
+                    (int)(name == "Hide" ? Icons.Hide : name == "Emulate" ? Icons.Emulate : 
+                     name == "Randomize" ? Icons.Randomize : Icons.Custom);
                 node.Tag = this;
 
                 // Without a current site the profile is appended at the end. With one, it goes
@@ -760,7 +760,7 @@ namespace ServerMask
                 int i = form.sites.Nodes[0].Nodes.Count;
                 if (curSite != null)
                 {
-                    i = 3;
+                    i = (int)Constants.NumDefaultProfiles;
                     for ( ; i < form.sites.Nodes[0].Nodes.Count; i++)
                     {
                         if (string.Compare(name, form.sites.Nodes[0].Nodes[i].Text) < 0)
@@ -770,17 +770,17 @@ namespace ServerMask
                 form.sites.Nodes[0].Nodes.Insert(i, node);
 
                 // Add profile to sites menu
-                if (node.ImageIndex == 4)
+                if (node.ImageIndex == (int)Icons.Custom)
                 {
                     int j;
-                    for (j = 6; j < form.sitesMenu.Items.Count - 1; j++)
+                    for (j = (int)Constants.FirstCustomProfileMenuIdx; j < form.sitesMenu.Items.Count - 1; j++)
                     {
                         if (string.Compare(this.name, form.sitesMenu.Items[j].Text) < 0)
                             break;
                     }
 
                     form.sitesMenu.Items.Insert(j, new ToolStripMenuItem(name,
-                        form.icons.Images[4]));
+                        form.icons.Images[(int)Icons.Custom]));
                     form.sitesMenu.Items[j].ImageScaling = ToolStripItemImageScaling.None;
                     form.sitesMenu.Items[j].Click += new EventHandler(form.toolStripMenuItem_Click);
                 }

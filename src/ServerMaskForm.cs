@@ -292,7 +292,7 @@ namespace ServerMask
 
                 LidorSystems.IntegralUI.Lists.TreeListViewNode machine = new LidorSystems.IntegralUI.Lists.TreeListViewNode(System.Environment.MachineName);
                 machine.CanSelect = false;
-                machine.ImageIndex = machine.SelectedImageIndex = 0;
+                machine.ImageIndex = machine.SelectedImageIndex = (int)Icons.Machine;
                 sites.Nodes.Clear();
                 sites.Nodes.Add(machine);
 
@@ -306,7 +306,7 @@ namespace ServerMask
                 profiles.Clear();
                 profile.Items.Clear();
                 // The custom profiles' entries of the sites menu lie between Randomize and "Customize...".
-                while (sitesMenu.Items.Count > 7) sitesMenu.Items.RemoveAt(6);
+                while (sitesMenu.Items.Count > (int)Constants.FirstCustomProfileMenuIdx + 1) sitesMenu.Items.RemoveAt((int)Constants.FirstCustomProfileMenuIdx);
                 foreach (string n in knowns)
                 {
                     profile.Items.Add(n);
@@ -577,7 +577,7 @@ namespace ServerMask
             if (!loading)
             {
                 onOff.BackColor = on.Checked ? global.green : global.red;
-                int serverMaskEnabledImage = on.Checked ? 6 : 5;
+                int serverMaskEnabledImage = (int)(on.Checked ? Icons.SiteOn : Icons.SiteOff);
                 this.sites.SuspendUpdate();
                 if (curSite == null)
                 {
@@ -668,7 +668,7 @@ namespace ServerMask
             // profile items), so profile entries are searched from index 6. The last item is
             // excluded from the search; if no name matches, i ends at Count - 1 and that last item
             // is removed instead.
-            int i = 6;
+            int i = (int)Constants.FirstCustomProfileMenuIdx;
             for (; i < sitesMenu.Items.Count - 1; ++i)
                 if (String.Compare(curProfile.Name, sitesMenu.Items[i].Text) == 0) break;
             sitesMenu.Items.RemoveAt(i);
