@@ -157,11 +157,11 @@ namespace ServerMask
                     int j = rand.Next(9);
                     int c;
                     if (i != 0 && j < 2)
-                        c = rand.Next((int)((byte)'0'), (int)((byte)'9') + 1);
+                        c = rand.Next('0', '9' + 1);
                     else if (j < 5)
-                        c = rand.Next((int)((byte)'A'), (int)((byte)'Z') + 1);
+                        c = rand.Next('A', 'Z' + 1);
                     else
-                        c = rand.Next((int)((byte)'a'), (int)((byte)'z') + 1);
+                        c = rand.Next('a', 'z' + 1);
                     newMask += (char)c;
                 }
                 return newMask;

@@ -148,10 +148,10 @@ public partial class ServerMaskForm : Form
 			// The profile selector is shown only when a site is selected, because a site shows the
 			// profile it inherits from.
 			form.profile.SelectedIndex = form.profile.FindStringExact(name);
-			form.profile.Visible = (site == null ? false:true);
-			form.remove.Visible = (site != null ? false:form.CustomizableProfile());
+			form.profile.Visible = site != null;
+			form.remove.Visible = site == null && form.CustomizableProfile();
 			// A custom profile can be removed only while no sites use it.
-			form.remove.Enabled = ((sites.Count == 0) ? true:false) && form.CustomizableProfile();
+			form.remove.Enabled = sites.Count == 0 && form.CustomizableProfile();
 
 			if(site != null)
 			{
@@ -220,8 +220,8 @@ public partial class ServerMaskForm : Form
 			form.enCustomErrors.Checked = enCustomErrors;
 			form.maskErrors.Checked = maskErrors;
 			form.errorDirectory.Text = directory;
-			form.searchModeRoot.Checked = searchMode == 1 ? true : false;
-			form.searchModeReq.Checked = searchMode == 0 ? true : false;
+			form.searchModeRoot.Checked = searchMode == 1;
+			form.searchModeReq.Checked = searchMode == 0;
 
 			form.enDyn404.Checked = enDynamic;
 			form.enImage404.Checked = enImage;
@@ -248,9 +248,9 @@ public partial class ServerMaskForm : Form
 			form.xContentTypeOptions.Checked = this.xContTypeOpt;
 			form.xXssProtection.Checked = this.xSsProtection;
 			form.xframeopt.Checked = this.xFrameOpt;
-			form.xFrmOpt_Deny.Checked = this.xFrameType == "DENY" ? true : false;
+			form.xFrmOpt_Deny.Checked = this.xFrameType == "DENY";
 			// Any value other than "DENY" shows as SAMEORIGIN.
-			form.xFrmOpt_SameOrigin.Checked = this.xFrameType == "DENY" ? false : true;
+			form.xFrmOpt_SameOrigin.Checked = this.xFrameType != "DENY";
 			form.contSecPol.Checked = this.xContSecPol;
 			form.acsCtrlAllowOrg.Checked = this.xAcsCtlAlwOrg;
 			form.acsCtrlAllowOrgName.Text = this.xAcsCtlAlwDomains;
@@ -377,10 +377,9 @@ public partial class ServerMaskForm : Form
 
 		public void SaveSettings()
 		{
-			RegistryKey LocalKey = Registry.LocalMachine;
 			// OpenSubKey returns null when the Profiles key is missing, so this key must already
 			// exist.
-			RegistryKey profilesKey = LocalKey.OpenSubKey("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles", true);
+			RegistryKey profilesKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles", true);
 			RegistryKey profKey;
 
 			string[] profiles = profilesKey.GetSubKeyNames();
@@ -395,7 +394,7 @@ public partial class ServerMaskForm : Form
 			if(i == profiles.Length)
 				profilesKey.CreateSubKey(name).Close();
 
-			profKey = LocalKey.OpenSubKey("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles\\"+name, true);
+			profKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles\\"+name, true);
 			profKey.SetValue("GlblState", enabled ? "1" : "0");
 
 			string[] siteArray = new string[sites.Count];
@@ -414,7 +413,7 @@ public partial class ServerMaskForm : Form
 			{
 				// Added headers are stored as "name:value", cookies as "name;value" and IP masks
 				// as "from-to", one pair per entry.
-				headersA[i] = (this.headersA[i])[0] + ":" + (this.headersA[i])[1];
+				headersA[i] = this.headersA[i][0] + ":" + this.headersA[i][1];
 			}
 			profKey.SetValue("AddHeadList", headersA, RegistryValueKind.MultiString);
 			profKey.SetValue("RemIHeader", enHeaderR ? "1" : "0");
@@ -425,7 +424,7 @@ public partial class ServerMaskForm : Form
 			string[] cookieStr = new string[cookies.Count];
 			for(i = 0; i < cookies.Count; i++)
 			{
-				cookieStr[i] = (cookies[i])[0] + ";" + (cookies[i])[1];
+				cookieStr[i] = cookies[i][0] + ";" + cookies[i][1];
 			}
 			profKey.SetValue("CookieList", cookieStr, RegistryValueKind.MultiString);
 
@@ -501,7 +500,7 @@ public partial class ServerMaskForm : Form
 			profKey.SetValue("HonorXFF", honorXFF ? "1" : "0");
 			string[] maskArray = new string[ipMasks.Count];
 			for(i = 0; i < ipMasks.Count; i++)
-				maskArray[i] = (ipMasks[i])[0] + "-" + (ipMasks[i])[1];
+				maskArray[i] = ipMasks[i][0] + "-" + ipMasks[i][1];
 			profKey.SetValue("IPMaskList", maskArray, RegistryValueKind.MultiString);
 
 			profKey.SetValue("xContTypeOpt", this.xContTypeOpt ? "1" : "0");

@@ -358,7 +358,7 @@ namespace ServerMask
                 // Any failure, including a missing registry key returning null, ends loading here;
                 // loading is still cleared afterwards so the form stays usable.
                 MessageBox.Show("Error loading settings from Registry/IIS Metabase\n\n" + ex.Message + "\n\n" + ex.StackTrace,
-                    "Load Settings", MessageBoxButtons.OK, MessageBoxIcon.Error); ;
+                    "Load Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             loading = false;
         }
@@ -396,7 +396,7 @@ namespace ServerMask
                 // Ekey trees are mirrored under Wow6432Node so 32-bit readers of the registry see
                 // the same settings. This must run after the profiles are saved and the estate
                 // flip is written, or the mirror copies stale values.
-                if ((((System.Environment.OSVersion.Version.Major >= 6) || Is32bitApp)))
+                if (System.Environment.OSVersion.Version.Major >= 6 || Is32bitApp)
                 {
                     RegistryUtil registryUtility = new RegistryUtil();
                     registryUtility.CopyKeyTree("SOFTWARE\\Melvevio\\ServerMask\\Value\\Profiles", "SOFTWARE\\Wow6432Node\\Melvevio\\ServerMask\\Value\\Profiles");
